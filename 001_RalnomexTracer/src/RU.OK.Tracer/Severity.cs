@@ -1,0 +1,6 @@
+namespace Ralnomex.Tracer;
+
+public enum Severity
+{
+	Fatal, Error, Warning, Notice, Info, Debug
+}

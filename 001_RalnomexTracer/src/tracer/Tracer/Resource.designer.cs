@@ -1,0 +1,6 @@
+namespace Ralnomex.Tracer
+{
+	public class Resource : _Microsoft.Android.Resource.Designer.Resource
+	{
+	}
+}
