@@ -11,7 +11,7 @@ namespace RU.OK.Tracer
 	/// <para>Provides APIs for the Tracer SDK. Use <c><see cref="P:RU.OK.Tracer.Tracer.Instance" /></c> to access the tracer instance for this app. Instance is a singleton and is safe to use from any thread. Instance is guaranteed to be non-null after <c> <see cref="T:Androidx.Core.Startup.Initializer{}" /> </c> finishes. </para>
 	/// </remarks>
 	[global::Android.Runtime.Register ("ru/ok/tracer/Tracer", DoNotGenerateAcw=true)]
-	public sealed partial class Tracer : global::Java.Lang.Object {
+	public sealed unsafe partial class Tracer : global::Java.Lang.Object {
 		/// <summary>
 		/// <para>Instance is guaranteed to be non-null after <c><see cref="T:Androidx.Core.Startup.Initializer{}" /></c> finishes. You <b>not</b> should use <c>Tracer</c> API before <c><see cref="T:Androidx.Core.Startup.Initializer{}" /></c> finishes. </para>
 		/// </summary>

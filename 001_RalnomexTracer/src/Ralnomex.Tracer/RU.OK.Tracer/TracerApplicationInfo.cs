@@ -11,7 +11,7 @@ namespace RU.OK.Tracer
 	/// <para>Information about application. Used for errors reporting. </para>
 	/// </remarks>
 	[global::Android.Runtime.Register ("ru/ok/tracer/TracerApplicationInfo", DoNotGenerateAcw=true)]
-	public sealed partial class TracerApplicationInfo : global::Java.Lang.Object {
+	public sealed unsafe partial class TracerApplicationInfo : global::Java.Lang.Object {
 
 		internal static new IntPtr class_ref {
 			get {

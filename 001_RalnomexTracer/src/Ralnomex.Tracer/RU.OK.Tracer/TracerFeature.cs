@@ -11,7 +11,7 @@ namespace RU.OK.Tracer
 	/// <para> Feature definitions of Tracer. It may be extended by third-party libraries. Immutable. </para>
 	/// </remarks>
 	[global::Android.Runtime.Register ("ru/ok/tracer/TracerFeature", DoNotGenerateAcw=true)]
-	public sealed partial class TracerFeature : global::Java.Lang.Object {
+	public sealed unsafe partial class TracerFeature : global::Java.Lang.Object {
 
 		internal static new IntPtr class_ref {
 			get {

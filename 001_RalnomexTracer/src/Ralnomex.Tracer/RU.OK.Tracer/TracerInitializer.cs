@@ -11,7 +11,7 @@ namespace RU.OK.Tracer
 	/// <para><c>Androidx.Core.Startup.Initializer{}</c> Tracer initializer for not manual initialization.</para>
 	/// </remarks>
 	[global::Android.Runtime.Register ("ru/ok/tracer/TracerInitializer", DoNotGenerateAcw=true)]
-	public sealed partial class TracerInitializer : global::Java.Lang.Object, global::RU.OK.Tracer.Startup.IInitializer {
+	public sealed unsafe partial class TracerInitializer : global::Java.Lang.Object, global::RU.OK.Tracer.Startup.IInitializer {
 
 		internal static new IntPtr class_ref {
 			get {

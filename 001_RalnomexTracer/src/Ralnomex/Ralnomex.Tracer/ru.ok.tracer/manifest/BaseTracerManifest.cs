@@ -9,7 +9,7 @@ namespace RU.OK.Tracer.Manifest
 {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='ru.ok.tracer.manifest']/interface[@name='BaseTracerManifest']"
 	[global::Android.Runtime.Register ("ru/ok/tracer/manifest/BaseTracerManifest", "", "RU.OK.Tracer.Manifest.IBaseTracerManifestInvoker")]
-	public partial interface IBaseTracerManifest : global::Android.Runtime.IJavaObject {
+	public partial interface IBaseTracerManifest : global::Android.Runtime.IJavaObject, global::Java.Interop.IJavaPeerable {
 		private static readonly JniPeerMembers _members = new XAPeerMembers ("ru/ok/tracer/manifest/BaseTracerManifest", typeof (IBaseTracerManifest), true);
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='ru.ok.tracer.manifest']/interface[@name='BaseTracerManifest']/method[@name='appToken' and count(parameter)=0]"

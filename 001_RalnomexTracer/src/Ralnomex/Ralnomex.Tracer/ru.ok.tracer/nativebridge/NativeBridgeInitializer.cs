@@ -67,12 +67,12 @@ namespace RU.OK.Tracer.Nativebridge
 		}
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='ru.ok.tracer.nativebridge']/class[@name='NativeBridgeInitializer']/method[@name='Create' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
-		[global::Android.Runtime.Register ("Create", "(Landroid/content/Context;)Lru/ok/tracer/nativebridge/NativeBridgeInitializer;", "")]
+		[global::Android.Runtime.Register ("create", "(Landroid/content/Context;)Lru/ok/tracer/nativebridge/NativeBridgeInitializer;", "")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Interface method preserves its methods.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("AOT", "IL3050:RequiresDynamicCode", Justification = "Interface method preserves its methods.")]
 		public unsafe global::RU.OK.Tracer.Nativebridge.NativeBridgeInitializer Create (global::Android.Content.Context? p0)
 		{
-			const string __id = "Create.(Landroid/content/Context;)Lru/ok/tracer/nativebridge/NativeBridgeInitializer;";
+			const string __id = "create.(Landroid/content/Context;)Lru/ok/tracer/nativebridge/NativeBridgeInitializer;";
 			try {
 				var __args = stackalloc JniArgumentValue [1];
 				__args [0] = new JniArgumentValue ((p0 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);

@@ -83,7 +83,7 @@ public sealed class DefaultTracerLoggerDelegate : global::Java.Lang.Object, glob
 			JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 			__args [0] = new JniArgumentValue (priority);
 			__args [1] = new JniArgumentValue (native_msg);
-			__args [2] = new JniArgumentValue ((tr == null) ? IntPtr.Zero : ((global::Java.Lang.Object) tr).Handle);
+			__args [2] = new JniArgumentValue ((tr == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) tr).Handle);
 			_members.InstanceMethods.InvokeAbstractVoidMethod ("println.(ILjava/lang/String;Ljava/lang/Throwable;)V", this, __args);
 		} finally {
 			global::Android.Runtime.JNIEnv.DeleteLocalRef (native_msg);
@@ -143,7 +143,7 @@ public sealed class DefaultTracerLoggerDelegate : global::Java.Lang.Object, glob
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
 				__args [0] = new JniArgumentValue (priority);
 				__args [1] = new JniArgumentValue (native_msg);
-				__args [2] = new JniArgumentValue ((tr == null) ? IntPtr.Zero : ((global::Java.Lang.Object) tr).Handle);
+				__args [2] = new JniArgumentValue ((tr == null) ? IntPtr.Zero : ((global::Java.Lang.Throwable) tr).Handle);
 				_members.InstanceMethods.InvokeAbstractVoidMethod ("println.(ILjava/lang/String;Ljava/lang/Throwable;)V", this, __args);
 			} finally {
 				global::Android.Runtime.JNIEnv.DeleteLocalRef (native_msg);

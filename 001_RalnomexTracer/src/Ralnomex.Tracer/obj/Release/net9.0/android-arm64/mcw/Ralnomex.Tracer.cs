@@ -491,17 +491,6 @@ namespace RU.OK.Tracer {
 
 	}
 
-	// Metadata.xml XPath interface reference: path="/api/package[@name='ru.ok.tracer']/interface[@name='HasTracerConfiguration']"
-	[global::Android.Runtime.Register ("ru/ok/tracer/HasTracerConfiguration", DoNotGenerateAcw=true)]
-	public partial interface IHasTracerConfiguration : IJavaObject {
-
-		global::System.Collections.Generic.IList<global::RU.OK.Tracer.ITracerConfiguration>? TracerConfiguration {
-			// Metadata.xml XPath method reference: path="/api/package[@name='ru.ok.tracer']/interface[@name='HasTracerConfiguration']/method[@name='getTracerConfiguration' and count(parameter)=0]"
-			[global::Android.Runtime.Register ("getTracerConfiguration", "()Ljava/util/List;", "GetGetTracerConfigurationHandler:RU.OK.Tracer.IHasTracerConfigurationInvoker, Ralnomex.Tracer")]
-			get;
-		}
-	}
-
 	[global::Android.Runtime.Register ("ru/ok/tracer/HasTracerConfiguration", DoNotGenerateAcw=true)]
 	internal class IHasTracerConfigurationInvoker : global::Java.Lang.Object, IHasTracerConfiguration {
 

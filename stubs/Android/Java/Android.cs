@@ -1,0 +1,43 @@
+// Stand-in for the Java side of android.content, android.app, android.util and androidx.work: the launched app's
+// context (its package, version, manifest meta-data and files folder) and the logcat.
+using AndroidHost;
+
+namespace android.content
+{
+	public class Context
+	{
+		AppPackage? package;
+
+		internal void attach (AppPackage package) => this.package = package;
+
+		AppPackage Package => package ?? throw new InvalidOperationException ("The app is not attached to a package.");
+
+		public string getPackageName () => Package.PackageName;
+
+		public string getVersionName () => Package.VersionName;
+
+		public int getVersionCode () => Package.VersionCode;
+
+		public java.io.File getFilesDir () => new (Package.FilesDir);
+
+		public string? getMetaData (string name) => Package.MetaData.GetValueOrDefault (name);
+	}
+}
+
+namespace android.app
+{
+	public class Application : android.content.Context
+	{
+	}
+}
+
+namespace android.util
+{
+	public static class Log
+	{
+		public const int VERBOSE = 2, DEBUG = 3, INFO = 4, WARN = 5, ERROR = 6, ASSERT = 7;
+
+		public static void println (int priority, string tag, string? msg) =>
+			Device.Logcat.Add ($"{"??VDIWEA" [Math.Clamp (priority, 0, 7)]}/{tag}: {msg}");
+	}
+}

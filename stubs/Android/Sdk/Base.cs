@@ -1,0 +1,64 @@
+// Stand-in for the Java SDK ru.ok.tracer.base: app identity from the manifest meta-data, the HTTP client and the
+// dropped-events store.
+using android.content;
+
+namespace ru.ok.tracer.@base.apptoken
+{
+	public static class AppTokenUtils
+	{
+		public const string APP_TOKEN = "ru.ok.tracer.APP_TOKEN", DISABLED = "ru.ok.tracer.DISABLED";
+
+		// The token the tracer uses: none when the tracer is built as disabled.
+		public static string? getAppToken (Context context) => isTracerBuildDisabled (context) ? null : getHostAppToken (context);
+
+		public static string? getHostAppToken (Context context) => context.getMetaData (APP_TOKEN);
+
+		public static bool isTracerBuildDisabled (Context context) => context.getMetaData (DISABLED) == "true";
+	}
+}
+
+namespace ru.ok.tracer.@base.builduuid
+{
+	public static class BuildUuidUtils
+	{
+		public const string BUILD_UUID = "ru.ok.tracer.BUILD_UUID", ENVIRONMENT = "ru.ok.tracer.ENVIRONMENT";
+
+		public static string? getBuildEnvironment (Context context) => context.getMetaData (ENVIRONMENT);
+
+		public static string? getBuildUuid (Context context) => getHostBuildUuid (context);
+
+		public static string? getHostBuildUuid (Context context) => context.getMetaData (BUILD_UUID);
+	}
+}
+
+namespace ru.ok.tracer.@base.http
+{
+	public static class TracerHttpClientKt
+	{
+		public static object createTracerHttpClient (Context context, int trafficStatsTag) => new TracerHttpClient (context.getPackageName (), null, trafficStatsTag);
+
+		public static object createTracerLiteHttpClient (Context context, string appToken, int trafficStatsTag) => new TracerHttpClient (context.getPackageName (), appToken, trafficStatsTag);
+	}
+
+	// The SDK's own HTTP client (no binding of its own: managed code sees it through IHttpClient).
+	public sealed class TracerHttpClient
+	{
+		readonly string userAgent;
+		readonly string? appToken;
+		readonly int trafficStatsTag;
+
+		internal TracerHttpClient (string userAgent, string? appToken, int trafficStatsTag) => (this.userAgent, this.appToken, this.trafficStatsTag) = (userAgent, appToken, trafficStatsTag);
+
+		public override string ToString () => $"TracerHttpClient({userAgent}, tag {trafficStatsTag})";
+	}
+}
+
+namespace ru.ok.tracer.@base.drop
+{
+	public sealed class DropManager
+	{
+		readonly java.io.File file;
+
+		public DropManager (java.io.File file) => this.file = file;
+	}
+}
