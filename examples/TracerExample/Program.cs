@@ -7,6 +7,8 @@ using RU.OK.Tracer.Heap.Dumps;
 using RU.OK.Tracer.Nativebridge;
 
 var files = Path.Combine (Path.GetTempPath (), "tracer-example");
+if (Directory.Exists (files))
+	Directory.Delete (files, true);
 var app = Device.Launch<ExampleApp> (new AppPackage ("com.example.shop", "2.4.1", 241, files, new Dictionary<string, string> {
 	["ru.ok.tracer.BUILD_UUID"] = "5f0c6a1e-example-build",
 }));
@@ -15,12 +17,47 @@ new HeapDumpInitializer ().Create (app);
 new DiskUsageInitializer ().Create (app);
 new NativeBridgeInitializer ().Create (app);
 
+// What the tracer started with.
 var tracer = RU.OK.Tracer.Tracer.Instance!;
 var info = tracer.ApplicationInfo;
 Console.WriteLine ($"App token:   {tracer.AppToken}");
 Console.WriteLine ($"Application: {info.PackageName} {info.VersionName} ({info.VersionCode}), build {info.BuildUuid}, environment {info.Environment}");
 Console.WriteLine ($"Features:    {string.Join (", ", tracer.RuntimeConfigs!.Keys.Select (f => f.Name))}");
 Console.WriteLine ($"Enabled:     {Ralnomex.Tracer.Tracer.IsEnabled}");
+
+// The cross-platform API: user and keys, a crash report, a heap dump, disk usage and the profilers.
+Ralnomex.Tracer.Tracer.SetUserId ("user-42");
+Ralnomex.Tracer.Tracer.SetKey ("screen", "checkout");
+Ralnomex.Tracer.Tracer.SetCustomProperty ("experiment", "new-cart");
+Ralnomex.Tracer.TracerCrashReport.Log ("Cart opened with 3 items");
+try {
+	throw new InvalidOperationException ("Checkout failed", new TimeoutException ("Payment service timed out"));
+} catch (Exception e) {
+	Ralnomex.Tracer.TracerCrashReport.Report (e, "CHECKOUT-1", Ralnomex.Tracer.Severity.Error);
+}
+Ralnomex.Tracer.HeapDumps.RunNow ("after-checkout");
+Directory.CreateDirectory (Path.Combine (files, "images"));
+File.WriteAllBytes (Path.Combine (files, "images", "banner.png"), new byte [4096]);
+File.WriteAllBytes (Path.Combine (files, "images", "icon.png"), new byte [100]);
+Ralnomex.Tracer.DiskUsage.RunNow ();
+Ralnomex.Tracer.SystraceProfiler.Start ("startup", 5000);
+Ralnomex.Tracer.SystraceProfiler.Commit ("-cold");
+Ralnomex.Tracer.SamplingProfiler.Start ("scroll", 2000);
+Ralnomex.Tracer.SamplingProfiler.Abort ();
+
+Console.WriteLine ("Queued for upload:");
+foreach (var upload in Device.Uploads)
+	Console.WriteLine ("  " + upload switch {
+		ru.ok.tracer.crash.report.CrashReport r => $"crash report {r.Type}: {r.Message} [{r.Severity}, {r.IssueKey}] user {r.UserId}, keys {Show (r.Keys)}, properties {Show (r.Properties)}, log {string.Join (" | ", r.Logs)}",
+		ru.ok.tracer.heap.dumps.HeapDump d => $"heap dump {d.Tag}",
+		ru.ok.tracer.disk.usage.DiskUsageReport u => $"disk usage {Tree (u.Root)}",
+		_ => upload.ToString (),
+	});
+
+static string Show (IReadOnlyDictionary<string, string?> map) => "{" + string.Join (", ", map.Select (e => $"{e.Key}={e.Value}")) + "}";
+
+static string Tree (ru.ok.tracer.disk.usage.DiskUsageWorker.SpaceConsumer c) =>
+	$"{c.getName ()} {c.getSize ()}B{(c.getOverflow () ? " +small" : "")}" + (c.getChildren ().Count > 0 ? " (" + string.Join (", ", c.getChildren ().Cast<ru.ok.tracer.disk.usage.DiskUsageWorker.SpaceConsumer> ().Select (Tree)) + ")" : "");
 
 class ExampleApp : TracerApplication
 {

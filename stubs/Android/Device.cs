@@ -15,6 +15,10 @@ public static class Device
 	// The device's log.
 	public static List<string> Logcat { get; } = new ();
 
+	// What the work manager gives a worker it creates.
+	public static AndroidX.Work.WorkerParameters WorkerParameters () =>
+		Java.Lang.Object.GetObject<AndroidX.Work.WorkerParameters> (Jvm.Handle (new androidx.work.WorkerParameters ()), Android.Runtime.JniHandleOwnership.TransferLocalRef)!;
+
 	// Ends the app's process if it runs (Java statics are cleared, files stay), starts a new one and creates the
 	// app object of the manifest. The startup initializers are the caller's to run.
 	public static TApp Launch<TApp> (AppPackage package) where TApp : Android.App.Application, new()

@@ -1,5 +1,5 @@
 // Stand-in for the Java side of android.content, android.app, android.util and androidx.work: the launched app's
-// context (its package, version, manifest meta-data and files folder) and the logcat.
+// context (its package, version, manifest meta-data and files folder), the logcat and what a worker is given.
 using AndroidHost;
 
 namespace android.content
@@ -39,5 +39,29 @@ namespace android.util
 
 		public static void println (int priority, string tag, string? msg) =>
 			Device.Logcat.Add ($"{"??VDIWEA" [Math.Clamp (priority, 0, 7)]}/{tag}: {msg}");
+	}
+}
+
+namespace androidx.work
+{
+	// What the work manager gives a worker.
+	public sealed class WorkerParameters
+	{
+	}
+
+	public class ListenableWorker
+	{
+		public sealed class Result
+		{
+			static readonly Result SUCCESS = new ("Success");
+
+			readonly string name;
+
+			Result (string name) => this.name = name;
+
+			public static Result success () => SUCCESS;
+
+			public override string ToString () => name;
+		}
 	}
 }

@@ -1,6 +1,8 @@
 // Stand-in for the Java SDK ru.ok.tracer features: heap dumps, disk usage, profilers and the native bridge, with
-// their configurations and startup initializers.
+// their configurations and startup initializers. Heap dumps and traces need a device: here they are a plain record
+// of the request, queued for upload.
 using android.content;
+using AndroidHost;
 
 namespace ru.ok.tracer.heap.dumps
 {
@@ -37,11 +39,23 @@ namespace ru.ok.tracer.heap.dumps
 		public List<object?> dependencies () => new () { typeof (TracerInitializer) };
 	}
 
+	// What the SDK uploads for a heap dump.
+	public sealed record HeapDump (string Tag);
+
 	public sealed class HeapDumps
 	{
 		static HeapDumps? instance;
 
 		public static HeapDumps INSTANCE => instance ??= new ();
+
+		public void runNow (string tag)
+		{
+			if (Tracer.isDisabled () || Tracer.INSTANCE is not { } tracer
+				|| !tracer.config<HeapDumpConfiguration> (FEATURE_HEAP_DUMPKt.getFEATURE_HEAP_DUMP ()).getEnabled ())
+				return;
+			tracer.getTagsStorage ().add (tag);
+			Device.Uploads.Add (new HeapDump (tag));
+		}
 	}
 }
 
@@ -54,6 +68,8 @@ namespace ru.ok.tracer.disk.usage
 		readonly Builder b;
 
 		DiskUsageConfiguration (Builder builder) => b = (Builder) builder.MemberwiseCopy ();
+
+		internal static TracerFeature Feature => FEATURE_DISK_USAGE;
 
 		public TracerFeature getFeature () => FEATURE_DISK_USAGE;
 		public bool getEnabled () => b.enabled;
@@ -89,6 +105,77 @@ namespace ru.ok.tracer.disk.usage
 		static DiskUsage? instance;
 
 		public static DiskUsage INSTANCE => instance ??= new ();
+
+		public void runNow () => DiskUsageWorker.measure ();
+	}
+
+	// What the SDK uploads for disk usage: the tree of the app's files folder.
+	public sealed record DiskUsageReport (DiskUsageWorker.SpaceConsumer Root);
+
+	public sealed class DiskUsageWorker : androidx.work.ListenableWorker
+	{
+		public DiskUsageWorker (Context context, androidx.work.WorkerParameters workerParameters)
+		{
+		}
+
+		public androidx.work.ListenableWorker.Result doWork ()
+		{
+			measure ();
+			return androidx.work.ListenableWorker.Result.success ();
+		}
+
+		internal static void measure ()
+		{
+			if (Tracer.isDisabled () || Tracer.INSTANCE is not { } tracer)
+				return;
+			var config = tracer.config<DiskUsageConfiguration> (DiskUsageConfiguration.Feature);
+			if (config.getEnabled ())
+				Device.Uploads.Add (new DiskUsageReport (measure (new DirectoryInfo (tracer.getContext ().getFilesDir ().getPath ()), "", config)));
+		}
+
+		// A folder's size is the sum of its entries'; an excluded path is marked (and kept) but not entered; entries
+		// under the interesting size are left out of the tree, and their folder is marked overflow.
+		static SpaceConsumer measure (FileSystemInfo entry, string path, DiskUsageConfiguration config)
+		{
+			if (entry is not DirectoryInfo dir)
+				return new SpaceConsumer (((FileInfo) entry).Length, entry.Name, false, new (), false, false);
+			if (config.getExcludedPaths ().Contains (path))
+				return new SpaceConsumer (0, entry.Name, true, new (), false, true);
+			var all = dir.EnumerateFileSystemInfos ().OrderBy (e => e.Name, StringComparer.Ordinal)
+				.Select (e => measure (e, path.Length == 0 ? e.Name : $"{path}/{e.Name}", config)).ToList ();
+			var shown = all.Where (c => c.getExcluded () || c.getSize () >= config.getInterestingSizeBytes ()).Cast<object?> ().ToList ();
+			return new SpaceConsumer (all.Sum (c => c.getSize ()), entry.Name, true, shown, shown.Count < all.Count, false);
+		}
+
+		public sealed class SpaceConsumer
+		{
+			readonly long size;
+			readonly string name;
+			readonly bool directory, overflow, excluded;
+			readonly List<object?> children;
+
+			public SpaceConsumer (long size, string name, bool isDirectory, List<object?> children, bool overflow, bool excluded) =>
+				(this.size, this.name, directory, this.children, this.overflow, this.excluded) = (size, name, isDirectory, children, overflow, excluded);
+
+			public long getSize () => size;
+			public string getName () => name;
+			public bool isDirectory () => directory;
+			public List<object?> getChildren () => children;
+			public bool getOverflow () => overflow;
+			public bool getExcluded () => excluded;
+			public long component1 () => size;
+			public string component2 () => name;
+			public bool component3 () => directory;
+			public List<object?> component4 () => children;
+			public bool component5 () => overflow;
+			public bool component6 () => excluded;
+
+			public SpaceConsumer copy (long size, string name, bool isDirectory, List<object?> children, bool overflow, bool excluded) =>
+				new (size, name, isDirectory, children, overflow, excluded);
+
+			public override string ToString () =>
+				$"SpaceConsumer(size={size}, name={name}, isDirectory={directory}, children={children.Count}, overflow={overflow}, excluded={excluded})";
+		}
 	}
 }
 
@@ -105,6 +192,50 @@ namespace ru.ok.tracer.profiler.systrace
 	{
 		public TracerFeature getFeature () => FEATURE_SYSTRACEKt.getFEATURE_SYSTRACE ();
 	}
+
+	public static class SystraceProfiler
+	{
+		static Profile? profile;
+
+		static Profile Profile => profile ??= new ("systrace");
+
+		public static void start (string tag, long duration) => Profile.start (tag, duration);
+		public static void abort () => Profile.abort ();
+		public static void commit () => Profile.commit ("");
+		public static void commit (string tagSuffix) => Profile.commit (tagSuffix);
+	}
+}
+
+namespace ru.ok.tracer.profiler
+{
+	// What the SDK uploads for a committed profile: its profiler, label (tag and suffix) and duration.
+	public sealed record Trace (string Profiler, string Label, long DurationMs);
+
+	// One profiler's run: started with a tag, then committed (queued for upload) or aborted.
+	sealed class Profile
+	{
+		readonly string profiler;
+		(string Tag, long Duration)? running;
+
+		internal Profile (string profiler) => this.profiler = profiler;
+
+		internal void start (string tag, long duration)
+		{
+			if (!Tracer.isDisabled ())
+				running = (tag, duration);
+		}
+
+		internal void abort () => running = null;
+
+		internal void commit (string tagSuffix)
+		{
+			if (running is not { } run || Tracer.isDisabled () || Tracer.INSTANCE is not { } tracer)
+				return;
+			running = null;
+			tracer.getTagsStorage ().add (run.Tag + tagSuffix);
+			Device.Uploads.Add (new Trace (profiler, run.Tag + tagSuffix, run.Duration));
+		}
+	}
 }
 
 namespace ru.ok.tracer.profiler.sampling
@@ -114,6 +245,18 @@ namespace ru.ok.tracer.profiler.sampling
 		static readonly TracerFeature FEATURE_SAMPLING = new ("sampling");
 
 		public TracerFeature getFeature () => FEATURE_SAMPLING;
+	}
+
+	public static class SamplingProfiler
+	{
+		static Profile? profile;
+
+		static Profile Profile => profile ??= new ("sampling");
+
+		public static void start (string tag, long duration) => Profile.start (tag, duration);
+		public static void abort () => Profile.abort ();
+		public static void commit () => Profile.commit ("");
+		public static void commit (string tagSuffix) => Profile.commit (tagSuffix);
 	}
 }
 

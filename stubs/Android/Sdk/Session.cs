@@ -4,14 +4,24 @@ namespace ru.ok.tracer.session
 	public sealed class SessionStateStorage
 	{
 		readonly java.io.File dir;
+		Severity? maxSeverity;
 
 		public SessionStateStorage (java.io.File dir) => this.dir = dir;
+
+		public void ensureCurrentSessionMaxSeverity (Severity severity)
+		{
+			if (maxSeverity == null || severity.rank < maxSeverity.rank)
+				maxSeverity = severity;
+		}
 	}
 
 	public sealed class TagsStorage
 	{
 		readonly java.io.File dir;
+		readonly List<object?> tags = new ();
 
 		public TagsStorage (java.io.File dir) => this.dir = dir;
+
+		internal void add (string tag) => tags.Add (tag);
 	}
 }

@@ -116,10 +116,26 @@ namespace ru.ok.tracer
 		}
 	}
 
+	// Java enum ru.ok.tracer.Severity, most severe first.
+	public sealed class Severity
+	{
+		public static readonly Severity FATAL = new ("FATAL", 0), ERROR = new ("ERROR", 1), WARNING = new ("WARNING", 2),
+			NOTICE = new ("NOTICE", 3), INFO = new ("INFO", 4), DEBUG = new ("DEBUG", 5);
+
+		readonly string label;
+		internal readonly int rank;
+
+		Severity (string label, int rank) => (this.label, this.rank) = (label, rank);
+
+		public override string ToString () => label;
+	}
+
 	public sealed class Tracer
 	{
 		public static Tracer? INSTANCE;
 		static bool disabled;
+		static string? userId;
+		static Dictionary<string, string?>? keys, properties;
 
 		readonly Context context;
 		readonly string appToken;
@@ -151,6 +167,8 @@ namespace ru.ok.tracer
 			tagsStorage = new (dir);
 			dropManager = new (new java.io.File (dir, "drops.json"));
 			httpClient = TracerHttpClientKt.createTracerHttpClient (context, core.getTrafficStatsTag ());
+			foreach (var (key, value) in core.getInitialKeys ())
+				getKeys ().TryAdd ((string) key, (string?) value);
 		}
 
 		static IEnumerable<TracerConfiguration> Defaults () => new TracerConfiguration [] {
@@ -166,6 +184,41 @@ namespace ru.ok.tracer
 
 		public static bool isDisabled () => disabled;
 
+		// The user, keys and custom properties go on every later report.
+		internal static string? getUserId () => userId;
+		internal static Dictionary<string, string?> getKeys () => keys ??= new ();
+		internal static Dictionary<string, string?> getCustomProperties () => properties ??= new ();
+
+		public static void setUserId (string? userId)
+		{
+			if (!disabled)
+				Tracer.userId = userId;
+		}
+
+		public static void setKey (string key, string? value)
+		{
+			if (!disabled)
+				getKeys () [key] = value;
+		}
+
+		public static void setKeys (IDictionary map)
+		{
+			foreach (DictionaryEntry e in map)
+				setKey ((string) e.Key, (string?) e.Value);
+		}
+
+		public static void setCustomProperty (string key, string? value)
+		{
+			if (!disabled)
+				getCustomProperties () [key] = value;
+		}
+
+		public static void setCustomProperties (IDictionary map)
+		{
+			foreach (DictionaryEntry e in map)
+				setCustomProperty ((string) e.Key, (string?) e.Value);
+		}
+
 		public string getAppToken () => appToken;
 		public TracerApplicationInfo getApplicationInfo () => applicationInfo;
 		public Context getContext () => context;
@@ -174,6 +227,7 @@ namespace ru.ok.tracer
 		public TagsStorage getTagsStorage () => tagsStorage;
 		public DropManager getDropManager () => dropManager;
 		public object getHttpClient () => httpClient;
+		internal IReadOnlyDictionary<object, object?> getSystemInfo () => systemInfo;
 
 		internal T config<T> (TracerFeature feature) => (T) runtimeConfigs [feature]!;
 
