@@ -9,13 +9,10 @@ using RU.OK.Tracer.Nativebridge;
 var files = Path.Combine (Path.GetTempPath (), "tracer-example");
 if (Directory.Exists (files))
 	Directory.Delete (files, true);
-var app = Device.Launch<ExampleApp> (new AppPackage ("com.example.shop", "2.4.1", 241, files, new Dictionary<string, string> {
+var package = new AppPackage ("com.example.shop", "2.4.1", 241, files, new Dictionary<string, string> {
 	["ru.ok.tracer.BUILD_UUID"] = "5f0c6a1e-example-build",
-}));
-new TracerInitializer ().Create (app);
-new HeapDumpInitializer ().Create (app);
-new DiskUsageInitializer ().Create (app);
-new NativeBridgeInitializer ().Create (app);
+});
+var app = Launch ();
 
 // What the tracer started with.
 var tracer = RU.OK.Tracer.Tracer.Instance!;
@@ -24,6 +21,9 @@ Console.WriteLine ($"App token:   {tracer.AppToken}");
 Console.WriteLine ($"Application: {info.PackageName} {info.VersionName} ({info.VersionCode}), build {info.BuildUuid}, environment {info.Environment}");
 Console.WriteLine ($"Features:    {string.Join (", ", tracer.RuntimeConfigs!.Keys.Select (f => f.Name))}");
 Console.WriteLine ($"Enabled:     {Ralnomex.Tracer.Tracer.IsEnabled}");
+
+// The app's native side gets the keys and crash-log lines set from now on.
+NativeBridgeInstaller.Instance.InstallBridge (new ConsoleBridge ());
 
 // The cross-platform API: user and keys, a crash report, a heap dump, disk usage and the profilers.
 Ralnomex.Tracer.Tracer.SetUserId ("user-42");
@@ -54,6 +54,22 @@ foreach (var upload in Device.Uploads)
 		_ => upload.ToString (),
 	});
 
+// A relaunch: the tracer describes the previous run.
+Launch ();
+Console.WriteLine ($"Previous session: {RU.OK.Tracer.Tracer.LastSessionState}");
+Console.WriteLine ($"Previous tags:    {string.Join (", ", RU.OK.Tracer.Tracer.Instance!.TagsStorage.PrevTags!)}");
+
+// The host's part: a new process, then the startup initializers in androidx order.
+ExampleApp Launch ()
+{
+	var app = Device.Launch<ExampleApp> (package);
+	new TracerInitializer ().Create (app);
+	new HeapDumpInitializer ().Create (app);
+	new DiskUsageInitializer ().Create (app);
+	new NativeBridgeInitializer ().Create (app);
+	return app;
+}
+
 static string Show (IReadOnlyDictionary<string, string?> map) => "{" + string.Join (", ", map.Select (e => $"{e.Key}={e.Value}")) + "}";
 
 static string Tree (ru.ok.tracer.disk.usage.DiskUsageWorker.SpaceConsumer c) =>
@@ -68,6 +84,23 @@ class ExampleApp : TracerApplication
 			.SetInitialKey ("store", "eu-1")!
 			.Build ()!,
 		new HeapDumpConfiguration.Builder ().SetEnabled (true).Build (),
-		new DiskUsageConfiguration.Builder ().SetInterestingSize (1024).Build (),
+		new DiskUsageConfiguration.Builder ().SetInterestingSize (1024).SetExcludePath ("tracer").Build (),
 	};
+
+	public override RU.OK.Tracer.Utils.ITracerLoggerDelegate TracerLoggerDelegate { get; } = new ConsoleLogger ();
+}
+
+// The SDK's own log lines, printed.
+class ConsoleLogger : Java.Lang.Object, RU.OK.Tracer.Utils.ITracerLoggerDelegate
+{
+	public int MinLogPriority => 3;
+
+	public void Println (int priority, string? msg, Java.Lang.Throwable? tr) => Console.WriteLine ($"[tracer log {priority}] {msg}");
+}
+
+class ConsoleBridge : Java.Lang.Object, INativeBridge
+{
+	public void Log (string? msg) => Console.WriteLine ($"[native bridge] log: {msg}");
+
+	public void SetKey (string? key, string? value) => Console.WriteLine ($"[native bridge] key {key} = {value}");
 }

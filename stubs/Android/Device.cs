@@ -15,6 +15,9 @@ public static class Device
 	// The device's log.
 	public static List<string> Logcat { get; } = new ();
 
+	// The folder of the minidump writer the running app installed, if any.
+	public static string? MinidumpWriter => ru.ok.tracer.minidump.Minidump.writerPath;
+
 	// What the work manager gives a worker it creates.
 	public static AndroidX.Work.WorkerParameters WorkerParameters () =>
 		Java.Lang.Object.GetObject<AndroidX.Work.WorkerParameters> (Jvm.Handle (new androidx.work.WorkerParameters ()), Android.Runtime.JniHandleOwnership.TransferLocalRef)!;

@@ -13,7 +13,7 @@ namespace Ralnomex.Tracer.Tests;
 // Jobs 2-8 through the cross-platform API, into the SDK stand-in.
 public class ApiTests
 {
-	static Exception Failure ()
+	internal static Exception Failure ()
 	{
 		try {
 			try {
@@ -26,7 +26,7 @@ public class ApiTests
 		}
 	}
 
-	static T Uploaded<T> () => Assert.Single (Device.Uploads.OfType<T> ());
+	internal static T Uploaded<T> () => Assert.Single (Device.Uploads.OfType<T> ());
 
 	[Fact]
 	public void UserKeysAndPropertiesGoOnLaterCrashReports ()
@@ -90,7 +90,7 @@ public class ApiTests
 
 	static IList<ITracerConfiguration> DiskUsageConfigured () => new List<ITracerConfiguration> {
 		new CoreTracerConfiguration.Builder ().SetOverrideAppToken ("test-token")!.Build ()!,
-		new DiskUsageConfiguration.Builder ().SetInterestingSize (1000).SetExcludePath ("cache").Build (),
+		new DiskUsageConfiguration.Builder ().SetInterestingSize (1000).SetExcludePath ("cache", "tracer").Build (),
 	};
 
 	// The queued tree, read through the binding's SpaceConsumer.
@@ -115,7 +115,7 @@ public class ApiTests
 
 		Api.DiskUsage.RunNow ();
 
-		Assert.EndsWith (":4700(cache:0x(),db:3200+(main.db:3000),prefs.xml:1500)", Tree (QueuedTree ()));
+		Assert.EndsWith (":4700(cache:0x(),db:3200+(main.db:3000),prefs.xml:1500,tracer:0x())", Tree (QueuedTree ()));
 	}
 
 	[Fact]

@@ -6,9 +6,17 @@ namespace android.content
 {
 	public class Context
 	{
+		static Context? application;
 		AppPackage? package;
 
-		internal void attach (AppPackage package) => this.package = package;
+		// The running app (ActivityThread.currentApplication ()).
+		public static Context currentApplication () => application ?? throw new InvalidOperationException ("No app is running.");
+
+		internal void attach (AppPackage package)
+		{
+			this.package = package;
+			application = this;
+		}
 
 		AppPackage Package => package ?? throw new InvalidOperationException ("The app is not attached to a package.");
 

@@ -1,5 +1,7 @@
 // Stand-in for the Java SDK ru.ok.tracer.base: app identity from the manifest meta-data, the HTTP client and the
 // dropped-events store.
+using System.Collections;
+using System.Text.Json.Nodes;
 using android.content;
 
 namespace ru.ok.tracer.@base.apptoken
@@ -55,10 +57,57 @@ namespace ru.ok.tracer.@base.http
 
 namespace ru.ok.tracer.@base.drop
 {
+	public sealed class DropRecord
+	{
+		internal readonly string eventName, reason;
+		internal readonly int count;
+
+		internal DropRecord (string eventName, string reason, int count) => (this.eventName, this.reason, this.count) = (eventName, reason, count);
+
+		public override string ToString () => $"DropRecord(event={eventName}, reason={reason}, count={count})";
+	}
+
+	// Events dropped before they could be sent, counted by event and reason and kept in the file until taken.
 	public sealed class DropManager
 	{
-		readonly java.io.File file;
+		readonly string file;
 
-		public DropManager (java.io.File file) => this.file = file;
+		public DropManager (java.io.File file) => this.file = file.getPath ();
+
+		List<DropRecord> load () => File.Exists (file)
+			? JsonNode.Parse (File.ReadAllText (file))!.AsArray ().Select (r => new DropRecord ((string) r! ["event"]!, (string) r ["reason"]!, (int) r ["count"]!)).ToList ()
+			: new ();
+
+		void save (List<DropRecord> records)
+		{
+			Directory.CreateDirectory (Path.GetDirectoryName (file)!);
+			File.WriteAllText (file, new JsonArray (records.Select (r => (JsonNode) new JsonObject { ["event"] = r.eventName, ["reason"] = r.reason, ["count"] = r.count }).ToArray ()).ToJsonString ());
+		}
+
+		public void drop (string e, string reason) => drop (e, reason, 1);
+
+		public void drop (string e, string reason, int count)
+		{
+			var records = load ();
+			var i = records.FindIndex (r => r.eventName == e && r.reason == reason);
+			if (i >= 0)
+				records [i] = new (e, reason, records [i].count + count);
+			else
+				records.Add (new (e, reason, count));
+			save (records);
+		}
+
+		public void drop (IEnumerable records)
+		{
+			foreach (DropRecord r in records)
+				drop (r.eventName, r.reason, r.count);
+		}
+
+		public List<object?> take ()
+		{
+			var records = load ();
+			save (new ());
+			return records.Cast<object?> ().ToList ();
+		}
 	}
 }

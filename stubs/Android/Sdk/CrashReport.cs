@@ -15,8 +15,10 @@ namespace ru.ok.tracer.crash.report
 		// A line of the session's crash log: it goes with every later report.
 		public static void log (string message)
 		{
-			if (!Tracer.isDisabled ())
-				(logs ??= new ()).Add (message);
+			if (Tracer.isDisabled ())
+				return;
+			(logs ??= new ()).Add (message);
+			nativebridge.NativeBridgeInstaller.log (message);
 		}
 
 		public static void report (Severity severity, java.lang.Throwable throwable, string? issueKey)

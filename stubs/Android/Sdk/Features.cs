@@ -268,4 +268,43 @@ namespace ru.ok.tracer.nativebridge
 
 		public List<object?> dependencies () => new () { typeof (TracerInitializer) };
 	}
+
+	// The app's native side: once a bridge is installed, later keys and crash-log lines go on to it.
+	public sealed class NativeBridgeInstaller
+	{
+		static NativeBridgeInstaller? instance;
+		static object? bridge;
+
+		public static NativeBridgeInstaller INSTANCE => instance ??= new ();
+
+		public void installBridge (object? bridge) => NativeBridgeInstaller.bridge = bridge;
+
+		internal static void setKey (string key, string? value)
+		{
+			if (bridge != null)
+				Jvm.Call (bridge, "setKey", "(Ljava/lang/String;Ljava/lang/String;)V", key, value);
+		}
+
+		internal static void log (string message)
+		{
+			if (bridge != null)
+				Jvm.Call (bridge, "log", "(Ljava/lang/String;)V", message);
+		}
+	}
+}
+
+namespace ru.ok.tracer.minidump
+{
+	// Native crashes need a device: the installed writer's folder is recorded for the process.
+	public sealed class Minidump
+	{
+		static Minidump? instance;
+		internal static string? writerPath;
+
+		public static Minidump getInstance () => instance ??= new ();
+
+		public void installMinidumpWriter (string path) => writerPath = path;
+
+		public void uninstallMinidumpWriter () => writerPath = null;
+	}
 }

@@ -127,6 +127,8 @@ namespace ru.ok.tracer
 
 		Severity (string label, int rank) => (this.label, this.rank) = (label, rank);
 
+		public static Severity valueOf (string name) => new [] { FATAL, ERROR, WARNING, NOTICE, INFO, DEBUG }.Single (s => s.label == name);
+
 		public override string ToString () => label;
 	}
 
@@ -163,7 +165,7 @@ namespace ru.ok.tracer
 			applicationInfo = new (context.getPackageName (), context.getVersionName (), context.getVersionCode (),
 				BuildUuidUtils.getHostBuildUuid (context) ?? "", core.getOverrideEnvironment () ?? BuildUuidUtils.getBuildEnvironment (context) ?? "");
 			var dir = new java.io.File (context.getFilesDir (), "tracer");
-			stateStorage = new (dir);
+			stateStorage = new (dir, new SystemState (applicationInfo.getVersionName (), applicationInfo.getVersionCode (), this.systemInfo));
 			tagsStorage = new (dir);
 			dropManager = new (new java.io.File (dir, "drops.json"));
 			httpClient = TracerHttpClientKt.createTracerHttpClient (context, core.getTrafficStatsTag ());
@@ -197,8 +199,10 @@ namespace ru.ok.tracer
 
 		public static void setKey (string key, string? value)
 		{
-			if (!disabled)
-				getKeys () [key] = value;
+			if (disabled)
+				return;
+			getKeys () [key] = value;
+			nativebridge.NativeBridgeInstaller.setKey (key, value);
 		}
 
 		public static void setKeys (IDictionary map)
@@ -219,6 +223,8 @@ namespace ru.ok.tracer
 				setCustomProperty ((string) e.Key, (string?) e.Value);
 		}
 
+		public static session.SessionState? getLastSessionState () => INSTANCE?.stateStorage.getPrevSessionState ();
+
 		public string getAppToken () => appToken;
 		public TracerApplicationInfo getApplicationInfo () => applicationInfo;
 		public Context getContext () => context;
@@ -237,6 +243,19 @@ namespace ru.ok.tracer
 			if (priority >= (int) Jvm.Call (logger, "getMinLogPriority", "()I")!)
 				Jvm.Call (logger, "println", "(ILjava/lang/String;Ljava/lang/Throwable;)V", priority, message, null);
 		}
+	}
+
+	// The tracer's manifest values of the running app.
+	public sealed class TracerLibraryManifest
+	{
+		static Context App => Context.currentApplication ();
+
+		public string appToken () => AppTokenUtils.getAppToken (App) ?? "";
+		public string buildUuid () => BuildUuidUtils.getHostBuildUuid (App) ?? "";
+		public string environment () => BuildUuidUtils.getBuildEnvironment (App) ?? "";
+		public string @namespace () => App.getPackageName ();
+		public string versionName () => App.getVersionName ();
+		public bool isDisabled () => AppTokenUtils.isTracerBuildDisabled (App);
 	}
 
 	public sealed class TracerInitializer

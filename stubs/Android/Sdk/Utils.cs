@@ -1,6 +1,23 @@
-// Stand-in for the Java SDK ru.ok.tracer.utils: the default logger delegate, writing to logcat.
+// Stand-in for the Java SDK ru.ok.tracer.utils: the default logger delegate, writing to logcat, and the chained
+// uncaught-exception handler.
+using AndroidHost;
+
 namespace ru.ok.tracer.utils
 {
+	public sealed class ChainedUncaughtExceptionHandler
+	{
+		readonly object? before, after;
+
+		public ChainedUncaughtExceptionHandler (object? before, object? after) => (this.before, this.after) = (before, after);
+
+		public void uncaughtException (java.lang.Thread t, java.lang.Throwable e)
+		{
+			foreach (var handler in new [] { before, after })
+				if (handler != null)
+					Jvm.Call (handler, "uncaughtException", "(Ljava/lang/Thread;Ljava/lang/Throwable;)V", t, e);
+		}
+	}
+
 	public sealed class DefaultTracerLoggerDelegate
 	{
 		static Companion? companion;
