@@ -59,6 +59,17 @@ Launch ();
 Console.WriteLine ($"Previous session: {RU.OK.Tracer.Tracer.LastSessionState}");
 Console.WriteLine ($"Previous tags:    {string.Join (", ", RU.OK.Tracer.Tracer.Instance!.TagsStorage.PrevTags!)}");
 
+// iOS: the crash reporting service of OKTracer, on its stand-in host.
+var service = OKTracer.TracerFactory.TracerServiceForCrashReporting (new OKTracer.EndpointConfiguration ("example-ios-token"));
+service.Start ();
+service.SetUserId ("user-42");
+service.SetProperty ("store", "eu-1");
+service.SetTag ("build", "release");
+var nonFatal = new OKTracer.TracerNonFatalModel ("Payment sheet failed to load", OKTracer.ReportSeverity.Warning) { IssueKey = "PAY-SHEET", Line = 118 };
+service.Send (nonFatal);
+foreach (var sent in iOSHost.Device.Uploads.OfType<OKTracerFramework.NonFatal> ())
+	Console.WriteLine ($"iOS non-fatal: {sent.Message} [{sent.Severity}, {sent.IssueKey}, line {sent.Line}] user {sent.UserId}, properties {Show (sent.Properties!)}, tags {Show (sent.Tags!)}");
+
 // The host's part: a new process, then the startup initializers in androidx order.
 ExampleApp Launch ()
 {
@@ -70,7 +81,7 @@ ExampleApp Launch ()
 	return app;
 }
 
-static string Show (IReadOnlyDictionary<string, string?> map) => "{" + string.Join (", ", map.Select (e => $"{e.Key}={e.Value}")) + "}";
+static string Show<T> (IReadOnlyDictionary<string, T> map) => "{" + string.Join (", ", map.Select (e => $"{e.Key}={e.Value}")) + "}";
 
 static string Tree (ru.ok.tracer.disk.usage.DiskUsageWorker.SpaceConsumer c) =>
 	$"{c.getName ()} {c.getSize ()}B{(c.getOverflow () ? " +small" : "")}" + (c.getChildren ().Count > 0 ? " (" + string.Join (", ", c.getChildren ().Cast<ru.ok.tracer.disk.usage.DiskUsageWorker.SpaceConsumer> ().Select (Tree)) + ")" : "");
