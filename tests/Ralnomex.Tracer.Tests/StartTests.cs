@@ -38,6 +38,19 @@ public class StartTests
 		Assert.Equal ("", RU.OK.Tracer.Tracer.Instance!.AppToken);
 	}
 
+	class SystemInfoApp : TestApp
+	{
+		public override IDictionary<string, string>? TracerSystemInfo => new Dictionary<string, string> { ["device"] = "pixel-9" };
+	}
+
+	[Fact]
+	public void TheAppsSystemInfoIsKeptWithTheSession ()
+	{
+		AndroidApp.Launch<SystemInfoApp> ();
+
+		Assert.Contains ("\"systemInfo\":{\"device\":\"pixel-9\"}", RU.OK.Tracer.Tracer.Instance!.StateStorage.CurrentSystemState!.ToString ());
+	}
+
 	class TokenProvider : Java.Lang.Object, IProvider
 	{
 		public Java.Lang.Object? Get () => "provided-token";

@@ -194,7 +194,10 @@ namespace Android.Runtime
 
 		public IEnumerator<KeyValuePair<K, V>> GetEnumerator ()
 		{
-			foreach (DictionaryEntry e in Map.Cast<DictionaryEntry> ().ToList ())
+			var entries = new List<DictionaryEntry> ();
+			foreach (DictionaryEntry e in Map)
+				entries.Add (e);
+			foreach (var e in entries)
 				yield return new (Key (e.Key), Value (e.Value));
 		}
 

@@ -154,7 +154,10 @@ namespace ru.ok.tracer
 		{
 			this.context = context;
 			this.logger = logger;
-			this.systemInfo = systemInfo?.Cast<DictionaryEntry> ().ToDictionary (e => e.Key, e => e.Value) ?? new ();
+			this.systemInfo = new ();
+			if (systemInfo != null)
+				foreach (DictionaryEntry e in systemInfo)
+					this.systemInfo [e.Key] = e.Value;
 			runtimeConfigs = new ();
 			foreach (TracerConfiguration c in configurations)
 				runtimeConfigs [c.getFeature ()] = c;
