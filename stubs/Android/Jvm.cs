@@ -69,6 +69,7 @@ public static class Jvm
 	public static string ClassName (Type type) => type switch {
 		_ when type == typeof (string) => "java/lang/String",
 		_ when typeof (Type).IsAssignableFrom (type) => "java/lang/Class",
+		_ when type.IsArray => "[" + (type == typeof (byte[]) ? "B" : "Ljava/lang/String;"),
 		_ when typeof (IList).IsAssignableFrom (type) => "java/util/ArrayList",
 		_ when typeof (IDictionary).IsAssignableFrom (type) => "java/util/LinkedHashMap",
 		_ when type == typeof (object) => "java/lang/Object",

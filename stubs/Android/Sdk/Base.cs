@@ -51,7 +51,7 @@ namespace ru.ok.tracer.@base.http
 
 		internal TracerHttpClient (string userAgent, string? appToken, int trafficStatsTag) => (this.userAgent, this.appToken, this.trafficStatsTag) = (userAgent, appToken, trafficStatsTag);
 
-		public override string ToString () => $"TracerHttpClient({userAgent}, tag {trafficStatsTag})";
+		public override string ToString () => $"TracerHttpClient({userAgent}, {(appToken == null ? "app's token" : "library's token")}, tag {trafficStatsTag})";
 	}
 }
 
