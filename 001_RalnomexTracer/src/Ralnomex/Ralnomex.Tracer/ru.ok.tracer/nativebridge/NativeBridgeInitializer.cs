@@ -66,7 +66,7 @@ namespace RU.OK.Tracer.Nativebridge
 			return global::Android.Runtime.JavaList<global::Java.Lang.Class>.FromJniHandle (_members.InstanceMethods.InvokeAbstractObjectMethod (__id, this, null).Handle, global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
 		}
 
-		// Metadata.xml XPath method reference: path="/api/package[@name='ru.ok.tracer.nativebridge']/class[@name='NativeBridgeInitializer']/method[@name='Create' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		// Metadata.xml XPath method reference: path="/api/package[@name='ru.ok.tracer.nativebridge']/class[@name='NativeBridgeInitializer']/method[@name='create' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
 		[global::Android.Runtime.Register ("create", "(Landroid/content/Context;)Lru/ok/tracer/nativebridge/NativeBridgeInitializer;", "")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("Trimming", "IL2026:RequiresUnreferencedCode", Justification = "Interface method preserves its methods.")]
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage("AOT", "IL3050:RequiresDynamicCode", Justification = "Interface method preserves its methods.")]
