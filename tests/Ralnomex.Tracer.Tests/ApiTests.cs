@@ -10,7 +10,7 @@ using Api = Ralnomex.Tracer;
 
 namespace Ralnomex.Tracer.Tests;
 
-// Jobs 2-8 through the cross-platform API, into the SDK stand-in.
+// The cross-platform API, through to the SDK stand-in.
 public class ApiTests
 {
 	internal static Exception Failure ()

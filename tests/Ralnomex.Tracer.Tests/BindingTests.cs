@@ -12,7 +12,7 @@ using Api = Ralnomex.Tracer;
 
 namespace Ralnomex.Tracer.Tests;
 
-// Jobs 10-14: the RU.OK.Tracer bindings an app calls directly.
+// The RU.OK.Tracer bindings an app calls directly.
 public class BindingTests
 {
 	[Fact]

@@ -4,7 +4,7 @@ using NonFatal = OKTracerFramework.NonFatal;
 
 namespace Ralnomex.Tracer.Tests;
 
-// Job 15: the crash reporting service of the iOS bindings, on the Objective-C host stand-in.
+// The crash reporting service of the iOS bindings, on the Objective-C host stand-in.
 public class IosTests
 {
 	static TracerService StartedService ()

@@ -6,7 +6,7 @@ using Api = Ralnomex.Tracer;
 
 namespace Ralnomex.Tracer.Tests;
 
-// Job 9: session states and tags, kept in the app's files folder across relaunches.
+// Session states and tags, kept in the app's files folder across relaunches.
 public class SessionTests
 {
 	static long Now () => DateTimeOffset.UtcNow.ToUnixTimeMilliseconds ();
