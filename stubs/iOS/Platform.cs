@@ -176,7 +176,7 @@ namespace ApiDefinitions
 		public static NativeHandle NativeHandle_objc_msgSendSuper_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1) => NativeHandle_objc_msgSend_NativeHandle (receiver, selector, arg1);
 		public static NativeHandle NativeHandle_objc_msgSend_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1, NativeHandle arg2) => ObjC.Handle (ObjC.Send (receiver, selector, (IntPtr) arg1, (IntPtr) arg2));
 		public static NativeHandle NativeHandle_objc_msgSendSuper_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1, NativeHandle arg2) => NativeHandle_objc_msgSend_NativeHandle_NativeHandle (receiver, selector, arg1, arg2);
-		public static NativeHandle NativeHandle_objc_msgSend_NativeHandle_IntPtr (IntPtr receiver, IntPtr selector, NativeHandle arg1, IntPtr arg2) => ObjC.Handle (ObjC.Send (receiver, selector, (IntPtr) arg1, (nint) arg2));
+		public static NativeHandle NativeHandle_objc_msgSend_NativeHandle_IntPtr (IntPtr receiver, IntPtr selector, NativeHandle arg1, IntPtr arg2) => ObjC.Handle (ObjC.Send (receiver, selector, (IntPtr) arg1, arg2));
 		public static NativeHandle NativeHandle_objc_msgSendSuper_NativeHandle_IntPtr (IntPtr receiver, IntPtr selector, NativeHandle arg1, IntPtr arg2) => NativeHandle_objc_msgSend_NativeHandle_IntPtr (receiver, selector, arg1, arg2);
 		public static void void_objc_msgSend (IntPtr receiver, IntPtr selector) => ObjC.Send (receiver, selector);
 		public static void void_objc_msgSendSuper (IntPtr receiver, IntPtr selector) => void_objc_msgSend (receiver, selector);
@@ -184,7 +184,7 @@ namespace ApiDefinitions
 		public static void void_objc_msgSendSuper_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1) => void_objc_msgSend_NativeHandle (receiver, selector, arg1);
 		public static void void_objc_msgSend_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1, NativeHandle arg2) => ObjC.Send (receiver, selector, (IntPtr) arg1, (IntPtr) arg2);
 		public static void void_objc_msgSendSuper_NativeHandle_NativeHandle (IntPtr receiver, IntPtr selector, NativeHandle arg1, NativeHandle arg2) => void_objc_msgSend_NativeHandle_NativeHandle (receiver, selector, arg1, arg2);
-		public static void void_objc_msgSend_IntPtr (IntPtr receiver, IntPtr selector, IntPtr arg1) => ObjC.Send (receiver, selector, (nint) arg1);
+		public static void void_objc_msgSend_IntPtr (IntPtr receiver, IntPtr selector, IntPtr arg1) => ObjC.Send (receiver, selector, arg1);
 		public static void void_objc_msgSendSuper_IntPtr (IntPtr receiver, IntPtr selector, IntPtr arg1) => void_objc_msgSend_IntPtr (receiver, selector, arg1);
 	}
 }

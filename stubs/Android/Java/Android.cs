@@ -46,7 +46,7 @@ namespace android.util
 		public const int VERBOSE = 2, DEBUG = 3, INFO = 4, WARN = 5, ERROR = 6, ASSERT = 7;
 
 		public static void println (int priority, string tag, string? msg) =>
-			Device.Logcat.Add ($"{"??VDIWEA" [Math.Clamp (priority, 0, 7)]}/{tag}: {msg}");
+			Device.Logcat.Add ($"{"??VDIWEA" [Math.Clamp (priority, 0, ASSERT)]}/{tag}: {msg}");
 	}
 }
 

@@ -1,5 +1,4 @@
-// Stand-in for the Java side of the Android platform: java.lang, java.io, android.content and androidx.work
-// objects as the Java SDK stand-in sees them.
+// Stand-in for the Java side of java.lang and java.io: the objects as the Java SDK stand-in sees them.
 namespace java.lang
 {
 	// The Java-side object of a managed type of the app's own (an Android callable wrapper).

@@ -67,7 +67,7 @@ namespace ru.ok.tracer.disk.usage
 
 		readonly Builder b;
 
-		DiskUsageConfiguration (Builder builder) => b = (Builder) builder.MemberwiseCopy ();
+		DiskUsageConfiguration (Builder builder) => b = builder.Copy ();
 
 		internal static TracerFeature Feature => FEATURE_DISK_USAGE;
 
@@ -83,7 +83,7 @@ namespace ru.ok.tracer.disk.usage
 			internal string[] excludedPaths = Array.Empty<string> ();
 			internal long interestingSize = 1024 * 1024, probability = 1;
 
-			internal object MemberwiseCopy () => MemberwiseClone ();
+			internal Builder Copy () => (Builder) MemberwiseClone ();
 
 			public DiskUsageConfiguration build () => new (this);
 			public Builder setEnabled (bool enabled) { this.enabled = enabled; return this; }
