@@ -68,7 +68,7 @@ service.SetTag ("build", "release");
 var nonFatal = new OKTracer.TracerNonFatalModel ("Payment sheet failed to load", OKTracer.ReportSeverity.Warning) { IssueKey = "PAY-SHEET", Line = 118 };
 service.Send (nonFatal);
 foreach (var sent in iOSHost.Device.Uploads.OfType<OKTracerFramework.NonFatal> ())
-	Console.WriteLine ($"iOS non-fatal: {sent.Message} [{sent.Severity}, {sent.IssueKey}, line {sent.Line}] user {sent.UserId}, properties {Show (sent.Properties!)}, tags {Show (sent.Tags!)}");
+	Console.WriteLine ($"iOS non-fatal: {sent.Message} [{sent.Severity}, {sent.IssueKey}, line {sent.Line}] user {sent.UserId}, properties {Show (sent.Properties)}, tags {Show (sent.Tags)}");
 
 // The host's part: a new process, then the startup initializers in androidx order.
 ExampleApp Launch ()
